@@ -1,5 +1,6 @@
 namespace BrabeTra
 {
+using System;
 using System.Windows.Forms;
 
 using System.Runtime.InteropServices;
