@@ -16,25 +16,15 @@ namespace BrabeTra.Tests
             int size = Marshal.SizeOf(typeof(CtidInfoStruct));
             Assert.Equal(552, size);
             IntPtr native = Marshal.AllocHGlobal(size);
-            try
-            {
-                Marshal.StructureToPtr(info, native, false);
-                var bytes = new byte[size];
-                Marshal.Copy(native, bytes, 0, size);
-                Assert.Equal(info.arrCtid, bytes.Take(512));
-                Assert.Equal(300, BitConverter.ToInt32(bytes, 512));
-                Assert.Equal(info.arrSeid, bytes.Skip(516).Take(32));
-                Assert.Equal(20, BitConverter.ToInt32(bytes, 548));
-                var back = (CtidInfoStruct)Marshal.PtrToStructure(native, typeof(CtidInfoStruct));
-                Assert.Equal(info.arrCtid, back.arrCtid);
-                Assert.Equal(info.unCtidLength, back.unCtidLength);
-                Assert.Equal(info.arrSeid, back.arrSeid);
-                Assert.Equal(info.unSeidLength, back.unSeidLength);
-            }
-            finally
-            {
-                Marshal.FreeHGlobal(native);
-            }
+            Marshal.StructureToPtr(info, native, false);
+            var bytes = new byte[size];
+            Marshal.Copy(native, bytes, 0, size);
+            Assert.Equal(info.arrCtid.Concat(BitConverter.GetBytes(300)).Concat(info.arrSeid).Concat(BitConverter.GetBytes(20)), bytes);
+            var back = (CtidInfoStruct)Marshal.PtrToStructure(native, typeof(CtidInfoStruct));
+            Marshal.FreeHGlobal(native);
+            Assert.Equal(info.arrCtid, back.arrCtid);
+            Assert.Equal(info.arrSeid, back.arrSeid);
+            Assert.Equal((300, 20), (back.unCtidLength, back.unSeidLength));
         }
     }
 }
